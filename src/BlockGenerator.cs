@@ -391,7 +391,7 @@ public class BlockGenerator : MonoBehaviour {
 		// Wall height flips between 2 and 3 on each row, giving the crenellated side walls. It
 		// starts at 0, so the first row gets 3. The field is never reset, so a second road would
 		// carry on from the last state.
-		if(road_row_height == 2) road_row_height = 3;
+		if(road_row_height != 3) road_row_height = 3;
 		else road_row_height = 2;
 
 		GameObject CentralStoneSlab = Instantiate(stone_brick_slab, new Vector3(0, 1, 0), Quaternion.identity);
@@ -1251,8 +1251,8 @@ public class BlockGenerator : MonoBehaviour {
 			DarkR1.transform.parent = Tower_Platform_Container.transform;
 
 			if(i > 0){
-				GameObject Block = Instantiate(spruce_oak_wood_plank, new Vector3(0, 17, -i), Quaternion.identity);
-				Block.transform.parent = Tower_Platform_Container.transform;
+				GameObject Block1 = Instantiate(spruce_oak_wood_plank, new Vector3(0, 17, -i), Quaternion.identity);
+				Block1.transform.parent = Tower_Platform_Container.transform;
 
 				for(int j = 1; j < layer[i] + 1; j ++){
 					GameObject BlockL = Instantiate(spruce_oak_wood_plank, new Vector3(j, 17, -i), Quaternion.identity);
@@ -1316,14 +1316,14 @@ public class BlockGenerator : MonoBehaviour {
 		GameObject DarkU = Instantiate(dark_oak_wood_plank, new Vector3(3, 19, layerP), Quaternion.identity);
 		GameObject DarkD = Instantiate(dark_oak_wood_plank, new Vector3(3, 19, -layerP), Quaternion.identity);
 
-		GameObject DarkU1 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, layerP), Quaternion.identity);
-		GameObject DarkD1 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, -layerP), Quaternion.identity);
+		GameObject DarkU3 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, layerP), Quaternion.identity);
+		GameObject DarkD3 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, -layerP), Quaternion.identity);
 
 		DarkU.transform.parent = Tower_Platform_Container.transform;
 		DarkD.transform.parent = Tower_Platform_Container.transform;
 
-		DarkU1.transform.parent = Tower_Platform_Container.transform;
-		DarkD1.transform.parent = Tower_Platform_Container.transform;
+		DarkU3.transform.parent = Tower_Platform_Container.transform;
+		DarkD3.transform.parent = Tower_Platform_Container.transform;
 
 
 
