@@ -10,15 +10,17 @@ public class DelayShow : MonoBehaviour {
 	public float delay;
 
 	private float timer;
+	private Renderer block;
 
 	void Start () {
-		GetComponent<Renderer>().enabled = false;
+		block = GetComponent<Renderer>();
+		block.enabled = false;
 	}
 
 	void Update () {
 		timer += Time.deltaTime;
 		if(timer >= delay){
-			GetComponent<Renderer>().enabled = true;
+			block.enabled = true;
 		}
 	}
 }
