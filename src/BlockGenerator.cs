@@ -1045,7 +1045,7 @@ public class BlockGenerator : MonoBehaviour {
 
 		int[] base_x1 = new int[]{1, 1, -1, -1};
 		int[] base_z1 = new int[]{1, -1, 1, -1};
-		int[] rotation1 = new int[]{0, 3, 2, 1};
+		int[] rotation1 = new int[]{0, 1, 3, 2};
 		for(int i = 0; i < base_x1.Length; i ++){
 			for(int j = 0; j < 3; j ++){
 				GameObject fillBlock = Instantiate(nether_brick, new Vector3(base_x1[i],  31 + j, base_z1[i]), Quaternion.identity);

@@ -63,6 +63,13 @@ public class SceneTests : IClassFixture<Scene> {
 		Assert.Equal(new[]{ "quartz_pillar" }, Scene.At(tower, 11, 3, 15));
 		Assert.Equal(new[]{ "nether_brick_fence" }, Scene.At(tower, 8, 40, 15));
 		Assert.Equal(40, Scene.Cells(tower).Max(c => c.y));
+		// Each corner stair of the spire's cap turns as the corner stairs of its quarter at y 25.
+		Quaternion Turn(int x, int y, int z) => tower.GetComponentsInChildren<Transform>().Single(t => t.gameObject.name == "nether_brick_stair_corner" && (t.position.x, t.position.y, t.position.z) == (x, y, z)).rotation;
+		foreach(int sx in new[]{ -1, 1 }){
+			foreach(int sz in new[]{ -1, 1 }){
+				Assert.Equal(Turn(8 + 4 * sx, 25, 15 + 3 * sz), Turn(8 + sx, 34, 15 + sz));
+			}
+		}
 	}
 
 	[Fact]
