@@ -638,15 +638,15 @@ public class BlockGenerator : MonoBehaviour {
 				new_j = j + 100;
 				// Nether brick on both diagonals of each 8×8 tile. The four triangles between them
 				// alternate quartz and light blue.
-				if(Mathf.Abs((new_i) % (fillRange) - fillRange) == (new_j)%(fillRange)){
+				if(Mathf.Abs(new_i % fillRange - fillRange) == new_j % fillRange){
 					aBlock = nether_brick;
-				}else if((new_i) % (fillRange) == (new_j) % (fillRange)){
+				}else if(new_i % fillRange == new_j % fillRange){
 					aBlock = nether_brick;
-				}else if((new_i) % (fillRange) < (new_j) % (fillRange) && Mathf.Abs((new_i) % (fillRange) - fillRange) < (new_j) % (fillRange)){
+				}else if(new_i % fillRange < new_j % fillRange && Mathf.Abs(new_i % fillRange - fillRange) < new_j % fillRange){
 					aBlock = block_of_quartz;
-				}else if((new_i) % (fillRange) > (new_j) % (fillRange) && Mathf.Abs((new_i) % (fillRange) - fillRange) < (new_j) % (fillRange)){
+				}else if(new_i % fillRange > new_j % fillRange && Mathf.Abs(new_i % fillRange - fillRange) < new_j % fillRange){
 					aBlock = light_blue_block;
-				}else if((new_i) % (fillRange) > (new_j) % (fillRange) && Mathf.Abs((new_i) % (fillRange) - fillRange) > (new_j) % (fillRange)){
+				}else if(new_i % fillRange > new_j % fillRange && Mathf.Abs(new_i % fillRange - fillRange) > new_j % fillRange){
 					aBlock = block_of_quartz;
 				}else{
 					aBlock = light_blue_block;
@@ -734,7 +734,7 @@ public class BlockGenerator : MonoBehaviour {
 		int[] zList = new int[]{-3, -2, 0, 2, 3, -3, -2, 0, 2, 3, 4, 5,  5, 5, 4, -4, -5, -5, -5, -4};
 		int[] rotationList = new int[]{0, 0, 0, 0, 0, 2, 2, 2, 2, 2, 3, 3, 3, 3, 3, 1, 1, 1, 1, 1};
 		for(int i = 0; i < xyList.Length; i ++){
-			GameObject NetherBrickStair = Instantiate(nether_brick_stair, new Vector3(xyList[i], 4, zList[i]), Quaternion.Euler(new Vector3(180, (90) * rotationList[i] , 0)));
+			GameObject NetherBrickStair = Instantiate(nether_brick_stair, new Vector3(xyList[i], 4, zList[i]), Quaternion.Euler(new Vector3(180, 90 * rotationList[i] , 0)));
 			NetherBrickStair.transform.parent = Fountain_Platform_Container.transform;
 
 			GameObject SnowBlock = Instantiate(block_of_quartz_slab, new Vector3(xyList[i], 5, zList[i]), Quaternion.identity);
@@ -759,10 +759,10 @@ public class BlockGenerator : MonoBehaviour {
 					GameObject Floor2 = Instantiate(nether_brick, new Vector3(i, 2, j), Quaternion.identity);
 					Floor2.transform.parent = Fountain_Core_Container.transform;
 				}else if(Mathf.Abs(i) + Mathf.Abs(j) == 2){
-					GameObject Floor1 = Instantiate(nether_brick_stair_one, new Vector3(i, 2, j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+					GameObject Floor1 = Instantiate(nether_brick_stair_one, new Vector3(i, 2, j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 					Floor1.transform.parent = Fountain_Core_Container.transform;
 				}else{
-					GameObject Floor2 = Instantiate(nether_brick_stair, new Vector3(i, 2, j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+					GameObject Floor2 = Instantiate(nether_brick_stair, new Vector3(i, 2, j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 					Floor2.transform.parent = Fountain_Core_Container.transform;
 				}
 			}
@@ -781,7 +781,7 @@ public class BlockGenerator : MonoBehaviour {
 						Floor2.transform.parent = Fountain_Core_Container.transform;
 
 						// The stair goes at twice the offset, one ring further out than the slab.
-						GameObject Floor1 = Instantiate(nether_brick_stair, new Vector3(i + i, 3, j + j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+						GameObject Floor1 = Instantiate(nether_brick_stair, new Vector3(i + i, 3, j + j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 						Floor1.transform.parent = Fountain_Core_Container.transform;
 					}
 				}
@@ -795,10 +795,10 @@ public class BlockGenerator : MonoBehaviour {
 					Floor2.transform.parent = Fountain_Core_Container.transform;
 				}else{
 					if(Mathf.Abs(i) + Mathf.Abs(j) != 2){
-						GameObject Floor2 = Instantiate(nether_brick_stair, new Vector3(i, 4, j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+						GameObject Floor2 = Instantiate(nether_brick_stair, new Vector3(i, 4, j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 						Floor2.transform.parent = Fountain_Core_Container.transform;
 
-						GameObject Floor1 = Instantiate(nether_brick_stair, new Vector3(i + i, 4, j + j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+						GameObject Floor1 = Instantiate(nether_brick_stair, new Vector3(i + i, 4, j + j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 						Floor1.transform.parent = Fountain_Core_Container.transform;
 					}else{
 						GameObject Floor0 = Instantiate(block_of_quartz, new Vector3(i, 4, j), Quaternion.identity);
@@ -823,7 +823,7 @@ public class BlockGenerator : MonoBehaviour {
 					Floor2.transform.parent = Fountain_Core_Container.transform;
 				}else{
 					if(Mathf.Abs(i) + Mathf.Abs(j) != 2){
-						GameObject Floor2 = Instantiate(nether_brick_stair, new Vector3(i, 6, j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+						GameObject Floor2 = Instantiate(nether_brick_stair, new Vector3(i, 6, j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 						Floor2.transform.parent = Fountain_Core_Container.transform;
 					}
 				}
@@ -855,17 +855,17 @@ public class BlockGenerator : MonoBehaviour {
 						// picked from the signs of i and j so that each stair faces away from its
 						// corner.
 						if(Mathf.Abs(i+j) == 2){
-							Floor2 = Instantiate(nether_brick_stair, new Vector3(i + i, 7, j), Quaternion.Euler(new Vector3(180, 90 + (90) * rotationMap[i + 1, j + 1] , 0)));
+							Floor2 = Instantiate(nether_brick_stair, new Vector3(i + i, 7, j), Quaternion.Euler(new Vector3(180, 90 + 90 * rotationMap[i + 1, j + 1] , 0)));
 						}else{
-							Floor2 = Instantiate(nether_brick_stair, new Vector3(i + i, 7, j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+							Floor2 = Instantiate(nether_brick_stair, new Vector3(i + i, 7, j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 						}
 						Floor2.transform.parent = Fountain_Core_Container.transform;
 
 						GameObject Floor3;
 						if(i + j == 0){
-							Floor3 = Instantiate(nether_brick_stair, new Vector3(i, 7, j + j), Quaternion.Euler(new Vector3(180, 90 + (90) * rotationMap[i + 1, j + 1] , 0)));
+							Floor3 = Instantiate(nether_brick_stair, new Vector3(i, 7, j + j), Quaternion.Euler(new Vector3(180, 90 + 90 * rotationMap[i + 1, j + 1] , 0)));
 						}else{
-							Floor3 = Instantiate(nether_brick_stair, new Vector3(i, 7, j + j), Quaternion.Euler(new Vector3(180, (90) * rotationMap[i + 1, j + 1] , 0)));
+							Floor3 = Instantiate(nether_brick_stair, new Vector3(i, 7, j + j), Quaternion.Euler(new Vector3(180, 90 * rotationMap[i + 1, j + 1] , 0)));
 						}
 						Floor3.transform.parent = Fountain_Core_Container.transform;
 
