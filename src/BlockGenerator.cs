@@ -311,8 +311,8 @@ public class BlockGenerator : MonoBehaviour {
 						if(fillIndex == 0 || Plain_Layers_Fill[fillIndex] != Plain_Layers_Fill[fillIndex - 1] || Mathf.Abs(j) + Mathf.Abs(k) <= fillRange){
 							// Skips the centre, which the trunk log already fills.
 							if(j != 0 || k != 0){
-								GameObject Leaf3x3 = Instantiate(leaf, new Vector3(j, 1 + i, k), Quaternion.identity);
-								Leaf3x3.transform.parent = Tree_Small_Container.transform;
+								GameObject LeafBlock = Instantiate(leaf, new Vector3(j, 1 + i, k), Quaternion.identity);
+								LeafBlock.transform.parent = Tree_Small_Container.transform;
 							}
 						}
 					}
@@ -687,8 +687,8 @@ public class BlockGenerator : MonoBehaviour {
 								GameObject WaterMain = Instantiate(water, new Vector3(j, 11 - i, k), Quaternion.identity);
 								WaterMain.transform.parent = Fountain_Vertical_Water_Container.transform;
 							}else{
-								GameObject snow = Instantiate(water_slab, new Vector3(j, 11 - i, k), Quaternion.Euler(new Vector3(180, 0, 0)));
-								snow.transform.parent = Fountain_Vertical_Water_Container.transform;
+								GameObject WaterSlab = Instantiate(water_slab, new Vector3(j, 11 - i, k), Quaternion.Euler(new Vector3(180, 0, 0)));
+								WaterSlab.transform.parent = Fountain_Vertical_Water_Container.transform;
 
 							}
 						}
@@ -737,8 +737,8 @@ public class BlockGenerator : MonoBehaviour {
 			GameObject NetherBrickStair = Instantiate(nether_brick_stair, new Vector3(xyList[i], 4, zList[i]), Quaternion.Euler(new Vector3(180, 90 * rotationList[i] , 0)));
 			NetherBrickStair.transform.parent = Fountain_Platform_Container.transform;
 
-			GameObject SnowBlock = Instantiate(block_of_quartz_slab, new Vector3(xyList[i], 5, zList[i]), Quaternion.identity);
-			SnowBlock.transform.parent = Fountain_Platform_Container.transform;
+			GameObject QuartzSlab = Instantiate(block_of_quartz_slab, new Vector3(xyList[i], 5, zList[i]), Quaternion.identity);
+			QuartzSlab.transform.parent = Fountain_Platform_Container.transform;
 		}
 
 
@@ -1298,11 +1298,11 @@ public class BlockGenerator : MonoBehaviour {
 			LogDown.transform.parent = Tower_Platform_Container.transform;
 
 
-			GameObject DarkU1 = Instantiate(spruce_oak_wood_plank, new Vector3(i, 18, layerP), Quaternion.identity);
-			GameObject DarkD1 = Instantiate(spruce_oak_wood_plank, new Vector3(i, 18, -layerP), Quaternion.identity);
+			GameObject SpruceU1 = Instantiate(spruce_oak_wood_plank, new Vector3(i, 18, layerP), Quaternion.identity);
+			GameObject SpruceD1 = Instantiate(spruce_oak_wood_plank, new Vector3(i, 18, -layerP), Quaternion.identity);
 
-			DarkU1.transform.parent = Tower_Platform_Container.transform;
-			DarkD1.transform.parent = Tower_Platform_Container.transform;
+			SpruceU1.transform.parent = Tower_Platform_Container.transform;
+			SpruceD1.transform.parent = Tower_Platform_Container.transform;
 
 
 
@@ -1316,14 +1316,14 @@ public class BlockGenerator : MonoBehaviour {
 		GameObject DarkU = Instantiate(dark_oak_wood_plank, new Vector3(3, 19, layerP), Quaternion.identity);
 		GameObject DarkD = Instantiate(dark_oak_wood_plank, new Vector3(3, 19, -layerP), Quaternion.identity);
 
-		GameObject DarkU3 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, layerP), Quaternion.identity);
-		GameObject DarkD3 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, -layerP), Quaternion.identity);
+		GameObject DarkU1 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, layerP), Quaternion.identity);
+		GameObject DarkD1 = Instantiate(dark_oak_wood_plank, new Vector3(-3, 19, -layerP), Quaternion.identity);
 
 		DarkU.transform.parent = Tower_Platform_Container.transform;
 		DarkD.transform.parent = Tower_Platform_Container.transform;
 
-		DarkU3.transform.parent = Tower_Platform_Container.transform;
-		DarkD3.transform.parent = Tower_Platform_Container.transform;
+		DarkU1.transform.parent = Tower_Platform_Container.transform;
+		DarkD1.transform.parent = Tower_Platform_Container.transform;
 
 
 
@@ -1401,23 +1401,23 @@ public class BlockGenerator : MonoBehaviour {
 
 		// Per-position code: ≥0 is a stair turned that many quarter turns, -1 is a slab, -2 is a
 		// pillar and brick column pair, -3 is a stair band. It must be as long as xyList.
-		int[] xyList1 = new int[]{0, -2, -3, -2, 0, 2, 2, 2, 2, 2, 3, 3, 3, 3, 3, 1, 1, 1, 1, 1, -1, -1, -1, -1};
+		int[] pieceList = new int[]{0, -2, -3, -2, 0, 2, 2, 2, 2, 2, 3, 3, 3, 3, 3, 1, 1, 1, 1, 1, -1, -1, -1, -1};
 		//cobblestone_stone
 		for(int i = 0; i < xyList.Length; i ++){
-			if(xyList1[i] == -1){
-				GameObject PolishedAndesite = Instantiate(cobblestone_slab, new Vector3(xyList[i], 1 + layer[i], zList[i]), Quaternion.identity);
-				PolishedAndesite.transform.parent = Tower_Base_Container.transform;
-			}else if(xyList1[i] == -2){
+			if(pieceList[i] == -1){
+				GameObject CobblestoneSlab = Instantiate(cobblestone_slab, new Vector3(xyList[i], 1 + layer[i], zList[i]), Quaternion.identity);
+				CobblestoneSlab.transform.parent = Tower_Base_Container.transform;
+			}else if(pieceList[i] == -2){
 				for(int j = 0; j < 2; j ++){
 					GameObject aBlock;
 					if(j % 2 == 0) aBlock = quartz_pillar;
 					else aBlock = nether_brick;
 					for(int k = 0; k < 3; k ++){
-						GameObject XyStair = Instantiate(aBlock, new Vector3(xyList[i] + j, 1 + k, zList[i]), Quaternion.identity);
-						XyStair.transform.parent = Tower_Base_Container.transform;
+						GameObject ColumnBlock = Instantiate(aBlock, new Vector3(xyList[i] + j, 1 + k, zList[i]), Quaternion.identity);
+						ColumnBlock.transform.parent = Tower_Base_Container.transform;
 					}
 				}
-			}else if(xyList1[i] == -3){
+			}else if(pieceList[i] == -3){
 				for(int j = -1; j <= 1; j ++){
 					GameObject LayerStair = Instantiate(nether_brick_stair, new Vector3(xyList[i], 4, zList[i] + j), Quaternion.identity);
 					LayerStair.transform.parent = Tower_Base_Container.transform;
@@ -1426,14 +1426,14 @@ public class BlockGenerator : MonoBehaviour {
 					GameObject aBlock;
 					if(j % 2 == 0) aBlock = quartz_pillar;
 					else aBlock = nether_brick;
-					GameObject AndesiteStair = Instantiate(aBlock, new Vector3(xyList[i] + j, 3, zList[i]), Quaternion.identity);
-					AndesiteStair.transform.parent = Tower_Base_Container.transform;
+					GameObject ColumnBlock = Instantiate(aBlock, new Vector3(xyList[i] + j, 3, zList[i]), Quaternion.identity);
+					ColumnBlock.transform.parent = Tower_Base_Container.transform;
 				}
 			}
 
-			if(xyList1[i] >= 0){
+			if(pieceList[i] >= 0){
 				GameObject CobblestonStair = Instantiate(cobblestone_stair, new Vector3(xyList[i], 1 + layer[i], zList[i]), 
-					Quaternion.Euler(new Vector3(0, xyList1[i] * 90, 0)));
+					Quaternion.Euler(new Vector3(0, pieceList[i] * 90, 0)));
 				CobblestonStair.transform.parent = Tower_Base_Container.transform;
 			}
 
