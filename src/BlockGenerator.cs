@@ -249,8 +249,8 @@ public class BlockGenerator : MonoBehaviour {
 
 		// The tree prefab's own DelayShow children are staggered by the wrapper. It sits at height
 		// 2 on the grass.
-		GameObject Tre = Instantiate(trees[tree_id], new Vector3(0, 2, 0), Quaternion.identity);
-		Tre.transform.parent = Garden_Container.transform;
+		GameObject Tree = Instantiate(trees[tree_id], new Vector3(0, 2, 0), Quaternion.identity);
+		Tree.transform.parent = Garden_Container.transform;
 	}
 
 
@@ -493,7 +493,7 @@ public class BlockGenerator : MonoBehaviour {
 	/// survives.
 	/// </summary>
 	GameObject generatemansion_MiniTower(int layer){
-		Vector3 sbf = global_offset;
+		Vector3 start_pos = global_offset;
 		GameObject Mansion_MiniTower_Container = new GameObject("Mansion_MiniTower_Container");
 		if(layer == 3){
 			global_offset += new Vector3(0, -19, 0);
@@ -519,7 +519,7 @@ public class BlockGenerator : MonoBehaviour {
 		generateTower_Roof().transform.parent = Mansion_MiniTower_Container.transform;
 		generateTower_Top().transform.parent = Mansion_MiniTower_Container.transform;
 		generateTower_Fill_Top().transform.parent = Mansion_MiniTower_Container.transform;
-		global_offset = sbf;
+		global_offset = start_pos;
 		return Mansion_MiniTower_Container;
 	}
 
@@ -1348,8 +1348,8 @@ public class BlockGenerator : MonoBehaviour {
 		int[] zList1 = new int[]{-1, 1, -1, 1, 4, 4, -4, -4};
 		int[] rotationList = new int[]{0, 0, 2, 2, 3, 3, 1, 1};
 		for(int i = 0; i < xyList1.Length; i ++){
-			GameObject DarkBranping = Instantiate(dark_oak_wood_branch, new Vector3(xyList1[i], 15, zList1[i]), Quaternion.Euler(new Vector3(0, 90 * rotationList[i], 0)));
-			DarkBranping.transform.parent = Tower_Main_2_Container.transform;
+			GameObject DarkBranch = Instantiate(dark_oak_wood_branch, new Vector3(xyList1[i], 15, zList1[i]), Quaternion.Euler(new Vector3(0, 90 * rotationList[i], 0)));
+			DarkBranch.transform.parent = Tower_Main_2_Container.transform;
 		}
 
 		return Tower_Main_2_Container;
